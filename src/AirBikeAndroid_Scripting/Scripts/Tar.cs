@@ -11,13 +11,13 @@ public class Tar : MonoBehaviour {
 	public Collider Der;
 	public Renderer re;
 	public Renderer re2;
-	public Color C1;
-	public Color C2;
+	public UnityEngine.Color C1;
+	public UnityEngine.Color C2;
 	public float trn;
 	public string SD;
 	public Text Te1;
 	public Text Te2;
-	public Color DeCo;
+	public UnityEngine.Color DeCo;
 	public Animator Ann;
 	public int Poin;
 
@@ -72,8 +72,8 @@ public class Tar : MonoBehaviour {
 			trn = 1;
 		}
 		
-		re.material.color = Color.Lerp(C1, C2, trn);
-		re2.material.color = Color.Lerp(C1, C2, trn);
+		re.material.color = UnityEngine.Color.Lerp(C1, C2, trn);
+		re2.material.color = UnityEngine.Color.Lerp(C1, C2, trn);
 
 		if(GetPe==0)
 		{
@@ -105,7 +105,7 @@ public class Tar : MonoBehaviour {
 		war[Poin] = "";
 	}
 
-	public void Pin (Color Colo)
+	public void Pin (UnityEngine.Color Colo)
 	{
 		C1 = re.material.color;
 		C2 = Colo;

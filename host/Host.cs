@@ -1,0 +1,112 @@
+// The console host: Unity's part for the game's scripts. It builds the scene, runs frames of 1/60 s with the keys held,
+// reports the contacts the physics engine would (a ring settling on a peg, the rings sliding off upside-down pegs),
+// and shows the hologram panel as text. The tests drive the game through it too.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+
+public class Host
+{
+    public Scene Scene;
+    readonly TextWriter output;
+    readonly List<(int ring, Tar peg)> onPegs = new List<(int, Tar)>();
+
+    public Host(TextWriter output)
+    {
+        this.output = output;
+        Engine.Reset();
+        Engine.Loader = () =>
+        {
+            output.WriteLine("(the scene reloads; its last frame:)");
+            output.WriteLine(Panel());
+            Build();
+        };
+        Build();
+    }
+
+    void Build()
+    {
+        onPegs.Clear();
+        Scene = new Scene();
+    }
+
+    public void Frames(int count, params string[] keys)
+    {
+        for (int i = 0; i < count && !Engine.Quitted; i++)
+        {
+            Input.Hold(keys);
+            Engine.Frame(1 / 60f);
+            // Upside-down pegs: the rings on them slide off.
+            if (Scene.GamePlay.target.localEulerAngles.z == 180)
+            {
+                foreach ((int ring, Tar peg) in onPegs) Engine.Trigger(Scene.Sensors[ring], peg.Der, false);
+                onPegs.Clear();
+            }
+        }
+    }
+
+    // One command from the player; false when it is not one.
+    public bool Do(string line)
+    {
+        string[] w = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+        string rest = w.Length > 1 ? w[1] : "";
+        string[] a = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        int n;
+        switch (w.Length > 0 ? w[0] : "")
+        {
+            case "wait" when a.Length == 1 && int.TryParse(a[0], out n):
+                Frames(n);
+                return true;
+            case "hold" when a.Length == 2 && int.TryParse(a[1], out n):
+                Frames(n, a[0].Split(','));
+                Frames(1);
+                return true;
+            case "ring" when a.Length == 2 && (a[0] == "L" || a[0] == "R") && int.TryParse(a[1], out n) && n >= 1 && n <= 14:
+                Tar peg = Scene.Pegs[a[0] == "L" ? 0 : 1];
+                if (!onPegs.Any(p => p.ring == n - 1) && peg.Der.enabled)
+                {
+                    Engine.Trigger(Scene.Sensors[n - 1], peg.Der, true);
+                    onPegs.Add((n - 1, peg));
+                }
+                Frames(1);
+                return true;
+            case "name":
+                // Typed into the scene's InputField (Enter on each change), then confirmed (Fin).
+                Scene.HS.Enter(rest);
+                Frames(1);
+                Scene.HS.Fin();
+                Frames(1);
+                return true;
+            case "password":
+                Scene.Password.OKP(rest);
+                Frames(1);
+                return true;
+            case "pause":
+                Engine.Broadcast("OnApplicationPause", true);
+                Engine.Broadcast("OnApplicationFocus", false);
+                Engine.Broadcast("OnApplicationFocus", true);
+                Engine.Broadcast("OnApplicationPause", false);
+                Frames(1);
+                return true;
+            case "quit":
+                Application.Quit();
+                Frames(1);
+                return true;
+        }
+        return false;
+    }
+
+    public string Panel()
+    {
+        var s = new StringWriter();
+        s.WriteLine("[" + Scene.Panel[0].text + "]");
+        for (int i = 1; i < 13; i += 2) s.WriteLine(Scene.Panel[i].text + " | " + Scene.Panel[i + 1].text);
+        Vector3 p = Scene.Rings[0].transform.localPosition;
+        s.Write(string.Format(CultureInfo.InvariantCulture, "L {0}  R {1}  rainbow {2}  ring 1 ({3:F2}, {4:F2}, {5:F2})",
+            Scene.GamePlay.TTar1.text, Scene.GamePlay.TTar2.text, Scene.GamePlay.TPe.text, p.x, p.y, p.z));
+        return s.ToString();
+    }
+}
