@@ -38,8 +38,10 @@ public class Timer : MonoBehaviour
 
 	public virtual void Show()
 	{
-		int m = (int)(t / 60);
-		int s = (int)t - m * 60;
+		int d = (int)t;
+		if (Jalan == "TBack") d = (int)Math.Ceiling(t);
+		int m = d / 60;
+		int s = d - m * 60;
 		f = (m / 10).ToString() + (m % 10).ToString() + ":" + (s / 10).ToString() + (s % 10).ToString();
 	}
 
