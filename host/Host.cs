@@ -74,10 +74,16 @@ public class Host
                 Frames(1);
                 return true;
             case "name":
-                // Typed into the scene's InputField (Enter on each change), then confirmed (Fin).
+                // Typed into the scene's InputField (Enter on each change), then confirmed (Fin), which ends its editing.
+                if (!Scene.HS.IF.isFocused)
+                {
+                    output.WriteLine("(the name field is not open)");
+                    return true;
+                }
                 Scene.HS.Enter(rest);
                 Frames(1);
                 Scene.HS.Fin();
+                Scene.HS.IF.isFocused = false;
                 Frames(1);
                 return true;
             case "password":
@@ -107,6 +113,16 @@ public class Host
         Vector3 p = Scene.Rings[0].transform.localPosition;
         s.Write(string.Format(CultureInfo.InvariantCulture, "L {0}  R {1}  rainbow {2}  ring 1 ({3:F2}, {4:F2}, {5:F2})",
             Scene.GamePlay.TTar1.text, Scene.GamePlay.TTar2.text, Scene.GamePlay.TPe.text, p.x, p.y, p.z));
+        // The popups, which the console cannot draw: the help sprite and what its Animator was told.
+        GameObject help = GameObject.Find("HelpP(Clone)"), about = GameObject.Find("About(Clone)");
+        if (help)
+        {
+            Transform card = help.transform.GetChild(0);
+            Animator shown = card.GetComponent<Animator>();
+            s.Write("\npopup " + card.GetComponent<UnityEngine.UI.Image>().sprite?.name + (shown.GetBool("HelpP") ? " (help shown)" : "")
+                + (shown.GetBool("GetP") ? " (GetP shown)" : ""));
+        }
+        if (about) s.Write("\npopup About" + (((Destro)about.GetComponentInChildren(typeof(Destro))).CanD ? " (may close)" : ""));
         return s.ToString();
     }
 }
