@@ -30,7 +30,6 @@ namespace UnityEngine
     {
         public readonly Collider collider;
         public readonly ContactPoint[] contacts;
-        public GameObject gameObject => collider.gameObject;
         public Collision(Collider other, Vector3 point)
         {
             collider = other;

@@ -15,7 +15,6 @@ namespace UnityEngine.UI
 
     public class InputField : Behaviour
     {
-        public string text = "";
         public bool isFocused;
         public void ActivateInputField() => isFocused = true;
     }
