@@ -1,6 +1,7 @@
 // The console host: Unity's part for the game's scripts. It builds the scene, runs frames of 1/60 s with the keys held,
-// reports the contacts the physics engine would (a ring settling on a peg, the rings sliding off upside-down pegs),
-// and shows the hologram panel as text. The tests drive the game through it too.
+// reports the contacts the physics engine would (a ring settling and staying on a peg, the rings resting on a peg when
+// its trigger is enabled, the rings sliding off upside-down pegs), and shows the hologram panel as text. The tests
+// drive the game through it too.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -39,13 +40,37 @@ public class Host
         {
             Input.Hold(keys);
             Engine.Frame(1 / 60f);
-            // Upside-down pegs: the rings on them slide off.
-            if (Scene.GamePlay.target.localEulerAngles.z == 180)
+            // Upside-down pegs: the rings on them slide off, below the peg. Else a ring on a peg stays there.
+            bool over = Scene.GamePlay.target.localEulerAngles.z == 180;
+            foreach ((int ring, Tar peg) in onPegs)
             {
-                foreach ((int ring, Tar peg) in onPegs) Engine.Trigger(Scene.Sensors[ring], peg.Der, false);
-                onPegs.Clear();
+                if (over) Engine.Trigger(Scene.Sensors[ring], peg.Der, false);
+                Put(ring, peg.transform.position + Vector3.down * (over ? 1 : 0));
             }
+            if (over) onPegs.Clear();
+            Report();
         }
+    }
+
+    void Put(int ring, Vector3 at)
+    {
+        Scene.Rings[ring].transform.position = at;
+        Scene.Rings[ring].GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
+    }
+
+    // An enabled peg trigger reports the rings that lie on its peg and are not reported yet (a restarted game's rings too).
+    void Report()
+    {
+        foreach (Tar peg in Scene.Pegs.Where(p => p.Der.enabled))
+            for (int ring = 0; ring < 14; ring++)
+            {
+                Vector3 d = Scene.Rings[ring].transform.position - peg.transform.position;
+                if (d.x * d.x + d.y * d.y + d.z * d.z < 0.01f && !onPegs.Any(p => p.ring == ring))
+                {
+                    Engine.Trigger(Scene.Sensors[ring], peg.Der, true);
+                    onPegs.Add((ring, peg));
+                }
+            }
     }
 
     // One command from the player; false when it is not one.
@@ -66,11 +91,8 @@ public class Host
                 return true;
             case "ring" when a.Length == 2 && (a[0] == "L" || a[0] == "R") && int.TryParse(a[1], out n) && n >= 1 && n <= 14:
                 Tar peg = Scene.Pegs[a[0] == "L" ? 0 : 1];
-                if (!onPegs.Any(p => p.ring == n - 1) && peg.Der.enabled)
-                {
-                    Engine.Trigger(Scene.Sensors[n - 1], peg.Der, true);
-                    onPegs.Add((n - 1, peg));
-                }
+                if (!onPegs.Any(p => p.ring == n - 1) && peg.Der.enabled) Put(n - 1, peg.transform.position);
+                Report();
                 Frames(1);
                 return true;
             case "name":

@@ -230,7 +230,7 @@ public class StartTests
     public void Quit_and_pause_save_the_rings_pegs_and_language_and_the_next_start_restores_them()
     {
         var p = Play.New();
-        p.Do("wait 60", "hold q 40", "ring L 1");
+        p.Do("wait 60", "hold q 40", "ring L 2", "ring L 1", "ring R 3");
         Transform ring = p.S.Rings[0].transform;
         Vector3 paused = ring.localPosition;
         p.Do("pause");
@@ -238,8 +238,8 @@ public class StartTests
         Assert.Equal(paused.y, PlayerPrefs.GetFloat("Ring 1py"));
         p.Do("wait 30", "quit");
         Vector3 saved = ring.localPosition;
-        Assert.Equal(Scene.Rainbow[0].ToString(), PlayerPrefs.GetString("Lwar0"));
-        Assert.Equal(1, PlayerPrefs.GetInt("LThisP"));
+        Assert.Equal(Scene.Rainbow[1].ToString(), PlayerPrefs.GetString("Lwar0"));
+        Assert.Equal(2, PlayerPrefs.GetInt("LThisP"));
         Assert.Equal("en", PlayerPrefs.GetString("Lang"));
 
         var again = Play.Launch("id-ID");
@@ -250,6 +250,12 @@ public class StartTests
         again.Do("wait 1");
         Assert.All(again.S.Pegs, peg => Assert.True(peg.Der.enabled));
         Assert.Equal("en", TextController.Lang);
+        Assert.Equal(new[] { "2", "1" }, new[] { again.S.GamePlay.TTar1.text, again.S.GamePlay.TTar2.text });
+        Assert.Equal(new[] { Scene.Rainbow[1].ToString(), Scene.Rainbow[0].ToString(), "" }, again.S.Pegs[0].war.Take(3));
+        Assert.Equal(Scene.Rainbow[2].ToString(), again.S.Pegs[1].war[0]);
+        again.Do("quit");
+        Assert.Equal(2, PlayerPrefs.GetInt("LThisP"));
+        Assert.Equal(Scene.Rainbow[0].ToString(), PlayerPrefs.GetString("Lwar1"));
     }
 
     [Fact]
