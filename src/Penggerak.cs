@@ -254,7 +254,7 @@ public class Penggerak : MonoBehaviour {
 	TLKi = 0;
 
 
-	if(transform.localPosition.x < BPKi.localPosition.y)
+	if(transform.localPosition.x < BPKi.localPosition.x)
 	if(transform.localPosition.x > BPKi2.localPosition.x)
 	DTKi = BABa.localPosition.y - BTAt.localPosition.y - (BABa.localPosition.y - transform.localPosition.y);
 
@@ -358,7 +358,7 @@ public class Penggerak : MonoBehaviour {
 	TLKa = 0;
 
 
-	if(transform.localPosition.x > BPKa.localPosition.y)
+	if(transform.localPosition.x > BPKa.localPosition.x)
 	if(transform.localPosition.x < BPKa2.localPosition.x)
 	DTKa = BABa.localPosition.y - BTAt.localPosition.y - (BABa.localPosition.y - transform.localPosition.y);
 

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's value types (Vector3, Vector2, Quaternion, Color, Ray, RaycastHit, Touch, ContactPoint, KeyCode,
+// Stand-in for the Unity engine's value types (Vector3, Vector2, Quaternion, Color, Ray, RaycastHit, Touch, TouchPhase, ContactPoint, KeyCode,
 // SystemLanguage); not Unity's code, only what the scripts call.
 using System.Globalization;
 
@@ -62,6 +62,12 @@ namespace UnityEngine
     public struct Touch
     {
         public Vector2 position;
+        public TouchPhase phase;
+    }
+
+    public enum TouchPhase
+    {
+        Began, Ended
     }
 
     public struct ContactPoint

@@ -309,4 +309,18 @@ public class PlayingTests
         Assert.True(Physics.GetIgnoreLayerCollision(9, 9) && Physics.GetIgnoreLayerCollision(8, 9) && Physics.GetIgnoreLayerCollision(10, 8));
         Assert.False(Physics.GetIgnoreLayerCollision(8, 8));
     }
+
+    [Fact]
+    public void Test_timer_saves_six_values_and_loads_them_back_sorted()
+    {
+        var p = Play.New();
+        TestTimer timer = p.Find("Game").AddComponent<TestTimer>();
+        timer.Save = true;
+        timer.n1 = 4; timer.n2 = 6; timer.n3 = 1; timer.n4 = 5; timer.n5 = 2; timer.n6 = 3;
+        p.Do("wait 1");
+        timer.Save = false;
+        timer.sorty = true;
+        p.Do("wait 2");
+        Assert.Equal(new[] { 6, 5, 4, 3, 2, 1 }, new[] { timer.n1, timer.n2, timer.n3, timer.n4, timer.n5, timer.n6 });
+    }
 }

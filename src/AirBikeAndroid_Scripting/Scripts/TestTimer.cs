@@ -18,7 +18,7 @@ public class TestTimer : MonoBehaviour {
 	
 	// Use this for initialization
 	public void Start () {
-	
+		arn.length = 6;
 	}
 	
 	// Update is called once per frame

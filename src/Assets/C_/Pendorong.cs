@@ -468,7 +468,7 @@ public class Pendorong : MonoBehaviour
         {
             Mtls = 0;
         }
-        if (Input.GetKeyDown("q"))
+        if (Input.GetKeyDown("q") || (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began))
         {
             Penuh = false;
             Mtp = Mtps;
@@ -499,7 +499,7 @@ public class Pendorong : MonoBehaviour
                 Penuh = true;
             }
         }
-        if (Input.GetKeyUp("q"))
+        if (Input.GetKeyUp("q") || (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended))
         {
             if (!Penuh)
             {
@@ -565,7 +565,7 @@ public class Pendorong : MonoBehaviour
         {
             Mtls2 = 0;
         }
-        if (Input.GetKeyDown("e"))
+        if (Input.GetKeyDown("e") || (Input.touchCount > 1 && Input.GetTouch(1).phase == TouchPhase.Began))
         {
             Penuh2 = false;
             Mtp2 = Mtps2;
@@ -596,7 +596,7 @@ public class Pendorong : MonoBehaviour
                 Penuh2 = true;
             }
         }
-        if (Input.GetKeyUp("e"))
+        if (Input.GetKeyUp("e") || (Input.touchCount > 1 && Input.GetTouch(1).phase == TouchPhase.Ended))
         {
             if (!Penuh2)
             {
