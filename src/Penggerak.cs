@@ -108,19 +108,13 @@ public class Penggerak : MonoBehaviour {
 	//backup untuk single player
 	void Start(){
 		if(PlayerPrefs.GetFloat(gameObject.name + "x") > 0 || PlayerPrefs.GetFloat(gameObject.name + "x") < 0){
-		float xpos = PlayerPrefs.GetFloat(gameObject.name + "x");
-			transform.localPosition = new Vector3(xpos = xpos, transform.localPosition.y, transform.localPosition.z);
-		float ypos = PlayerPrefs.GetFloat(gameObject.name + "y");
-			transform.localPosition = new Vector3(transform.localPosition.x, ypos = ypos, transform.localPosition.z);
-		float zpos = PlayerPrefs.GetFloat(gameObject.name + "z");
-			transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y, zpos = zpos);
+			transform.localPosition = new Vector3(PlayerPrefs.GetFloat(gameObject.name + "x"), transform.localPosition.y, transform.localPosition.z);
+			transform.localPosition = new Vector3(transform.localPosition.x, PlayerPrefs.GetFloat(gameObject.name + "y"), transform.localPosition.z);
+			transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y, PlayerPrefs.GetFloat(gameObject.name + "z"));
 
-		int xrot = 0;
-			transform.rotation = new Quaternion(xrot = 0, transform.rotation.y, transform.rotation.z, transform.rotation.w);
-		int yrot = 0;
-			transform.rotation = new Quaternion(transform.rotation.x, yrot = 0, transform.rotation.z, transform.rotation.w);
-		int zrot = 0;
-			transform.rotation = new Quaternion(transform.rotation.x, transform.rotation.y, zrot = 0, transform.rotation.w);
+			transform.rotation = new Quaternion(0, transform.rotation.y, transform.rotation.z, transform.rotation.w);
+			transform.rotation = new Quaternion(transform.rotation.x, 0, transform.rotation.z, transform.rotation.w);
+			transform.rotation = new Quaternion(transform.rotation.x, transform.rotation.y, 0, transform.rotation.w);
 		}
 		
 
