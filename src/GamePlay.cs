@@ -127,18 +127,17 @@ public class GamePlay : MonoBehaviour
 
     public virtual void Update()
     {
-        var dr = true;
         A1 = target.transform.localEulerAngles.z;
         A2 = target2.transform.localEulerAngles.z;
-        if (next == dr) Bttt = 14 * Mejj;
+        if (next) Bttt = 14 * Mejj;
         if (!next) Bttt = 0;
         Poin1 = Tar1.Poin;
         Poin2 = Tar2.Poin;
         if (!next) Score = Poin1 + Poin2;
-        if (next == dr) Score = 14 * Mejj + (Poin1 + Poin2);
+        if (next) Score = 14 * Mejj + (Poin1 + Poin2);
         TTar1.text = Poin1.ToString();
         TTar2.text = Poin2.ToString();
-        if (Putar == dr)
+        if (Putar)
         {
             var d = target.transform.localEulerAngles.z;
             var h = TrTar1.localEulerAngles;
@@ -148,7 +147,7 @@ public class GamePlay : MonoBehaviour
             var j = TrTar2.localEulerAngles;
             j.z = i;
             TrTar2.localEulerAngles = j;
-            if (next == dr) Score = 14 + 14 * Mejj;
+            if (next) Score = 14 + 14 * Mejj;
             AAnim.SetBool("Buang", true);
             BAnim.SetBool("Buang", true);
             if (!(target.transform.localEulerAngles.z < 0))
@@ -279,7 +278,7 @@ public class GamePlay : MonoBehaviour
                             finb = false;
                         }
 
-                        if (Mess == "Next" && Timer.TNext == dr)
+                        if (Mess == "Next" && Timer.TNext)
                         {
                             next = true;
                             fin = false;
@@ -308,13 +307,13 @@ public class GamePlay : MonoBehaviour
             fin = true;
         }
 
-        if (next == dr && !Putar && Score == 14 + 14 * Mejj && !finb && Poin1 + Poin2 == 14)
+        if (next && !Putar && Score == 14 + 14 * Mejj && !finb && Poin1 + Poin2 == 14)
         {
             Timer.Got();
             finb = true;
         }
 
-        if (Tar1.Pelangi == dr && Tar2.Pelangi == dr && Tar1.GetPe == 0 && Tar2.GetPe == 0)
+        if (Tar1.Pelangi && Tar2.Pelangi && Tar1.GetPe == 0 && Tar2.GetPe == 0)
         {
             PoPe = PoPe + 1;
             PlayerPrefs.SetInt("GetPe", 1);
@@ -334,8 +333,8 @@ public class GamePlay : MonoBehaviour
             Tar2.Pelangi = false;
         }
 
-        if (Loadin == dr) HP.Mul("GetP");
-        if (RePoPe == dr)
+        if (Loadin) HP.Mul("GetP");
+        if (RePoPe)
         {
             PlayerPrefs.SetInt("PoPe", CuPoPe);
             PoPe = CuPoPe;
@@ -352,7 +351,7 @@ public class GamePlay : MonoBehaviour
                 Playin = true;
             }
 
-        if (Loadino == dr) HP.Mul("HelpP");
+        if (Loadino) HP.Mul("HelpP");
     }
 
     public virtual void Putars()

@@ -18,10 +18,9 @@ public class BGStart : MonoBehaviour
     public virtual void Start() => BGO = Instantiate(BGP, transform.position, transform.rotation);
     public virtual void Update()
     {
-        bool d = true;
         if (BGO)
         {
-            if (((BGSelector)BGO.GetComponent(typeof(BGSelector))).Trbh == d)
+            if (((BGSelector)BGO.GetComponent(typeof(BGSelector))).Trbh)
                 Destroy(BGO);
         }
         else
@@ -229,7 +228,6 @@ public class BGSelector : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool d = true;
         if (Inv == 0)
         {
             BGB.material.SetTexture("_EmissionMap", BGT[KE]);
@@ -302,7 +300,7 @@ public class BGSelector : MonoBehaviour
             CV2.material.SetColor("_EmissionColor", KAE[KE]);
             Trbh = true;
         }
-        if (Loadi == d)
+        if (Loadi)
             HP.Mul("HelpP");
     }
     public virtual void Bgg()
@@ -439,13 +437,12 @@ public class BMenu : MonoBehaviour
     public virtual void Start() { }
     public virtual void Update()
     {
-        bool bo = true;
         RaycastHit hit;
         hit = new RaycastHit();
         _Touch = false;
         if (!Menu)
             PosA = -0.5f;
-        if (Menu == bo)
+        if (Menu)
             PosA = -0.2f;
         float targZ = Button.position.z + ofs;
         Vector3 targPos = targ.position;
@@ -456,7 +453,7 @@ public class BMenu : MonoBehaviour
                 _Touch = true;
         if (Input.GetKey("space"))
             _Touch = true;
-        if (_Touch == bo)
+        if (_Touch)
             if (!(Button.localPosition.z >= 0))
             {
                 Vector3 pos = Button.localPosition;
@@ -479,7 +476,7 @@ public class BMenu : MonoBehaviour
                 gameObject.SendMessage("RMenu");
                 gameObject.SendMessage("Animate");
             }
-            if (Menu == bo && !Pin)
+            if (Menu && !Pin)
             {
                 Menu = false;
                 Pin = true;
@@ -487,10 +484,10 @@ public class BMenu : MonoBehaviour
                 gameObject.SendMessage("Animate");
             }
         }
-        if (Pin == bo)
-            if (!(Button.localPosition.z >= -0.12f) && Menu == bo)
+        if (Pin)
+            if (!(Button.localPosition.z >= -0.12f) && Menu)
                 Pin = false;
-        if (Pin == bo)
+        if (Pin)
             if (!(Button.localPosition.z >= -0.35f) && !Menu)
                 Pin = false;
         if (!(Button.localPosition.z >= PosA))
@@ -547,7 +544,6 @@ public class Button : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool ag = true;
         this.Speed = this.Setting.Speed;
         RaycastHit hit;
         hit = new RaycastHit();
@@ -576,7 +572,7 @@ public class Button : MonoBehaviour
             Mtps -= 0.25f * Speed;
         if (!(Mtps >= 0))
             Mtps = 0;
-        if (Penuh == ag)
+        if (Penuh)
         {
             if (!(Mtl <= 0))
                 Mtl -= 0.075f * Speed;
@@ -587,7 +583,7 @@ public class Button : MonoBehaviour
             Mtls -= 0.075f * Speed;
         if (!(Mtls >= 0))
             Mtls = 0;
-        if (_Touch == ag && !_Phase)
+        if (_Touch && !_Phase)
         {
             Penuh = false;
             Mtp = Mtps;
@@ -597,7 +593,7 @@ public class Button : MonoBehaviour
             if (TC.Pnt > 0)
                 gameObject.SendMessage("LC");
         }
-        if (_Touch == ag)
+        if (_Touch)
         {
             if (!(Mtp >= 8))
             {
@@ -608,7 +604,7 @@ public class Button : MonoBehaviour
             if (!(Mtp <= 8))
                 Penuh = true;
         }
-        if (!_Touch && _Phase == ag)
+        if (!_Touch && _Phase)
         {
             if (!Penuh)
             {
@@ -625,7 +621,7 @@ public class Button : MonoBehaviour
             Tp = Mtps;
         if (Mtps == 0 && Mtp == 0)
             Tp = 0;
-        if (Penuh == ag)
+        if (Penuh)
             Tl = Mtl / 10;
         if (!Penuh)
             Tl = Mtls / 10;
@@ -633,7 +629,7 @@ public class Button : MonoBehaviour
             Mtps2 -= 0.25f * Speed;
         if (!(Mtps2 >= 0))
             Mtps2 = 0;
-        if (Penuh2 == ag)
+        if (Penuh2)
         {
             if (!(Mtl2 <= 0))
                 Mtl2 -= 0.075f * Speed;
@@ -644,7 +640,7 @@ public class Button : MonoBehaviour
             Mtls2 -= 0.075f * Speed;
         if (!(Mtls2 >= 0))
             Mtls2 = 0;
-        if (_Touch2 == ag && !_Phase2)
+        if (_Touch2 && !_Phase2)
         {
             Penuh2 = false;
             Mtp2 = Mtps2;
@@ -654,7 +650,7 @@ public class Button : MonoBehaviour
             if (TC.Pnt > 0)
                 gameObject.SendMessage("RC");
         }
-        if (_Touch2 == ag)
+        if (_Touch2)
         {
             if (!(Mtp2 >= 8))
             {
@@ -665,7 +661,7 @@ public class Button : MonoBehaviour
             if (!(Mtp2 <= 8))
                 Penuh2 = true;
         }
-        if (!_Touch2 && _Phase2 == ag)
+        if (!_Touch2 && _Phase2)
         {
             if (!Penuh2)
             {
@@ -682,7 +678,7 @@ public class Button : MonoBehaviour
             Tp2 = Mtps2;
         if (Mtps2 == 0 && Mtp2 == 0)
             Tp2 = 0;
-        if (Penuh2 == ag)
+        if (Penuh2)
             Tl2 = Mtl2 / 10;
         if (!Penuh2)
             Tl2 = Mtls2 / 10;
@@ -758,8 +754,7 @@ public class Converter : MonoBehaviour
     public virtual void Start() { }
     public virtual void Update()
     {
-        bool d = true;
-        if (Convert == d)
+        if (Convert)
         {
             dt1 = -HS.v1;
             t1 = (int)dt1;
@@ -833,7 +828,6 @@ public class Dest : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool i = true;
         for (int h = 0; h < Input.touchCount; h++)
         {
             Anip2.SetBool("HelpP", false);
@@ -844,7 +838,7 @@ public class Dest : MonoBehaviour
             Anip2.SetBool("HelpP", false);
             Anip2.SetBool("GetP", false);
         }
-        if (TrDe == i)
+        if (TrDe)
             Destroy(ObjT);
     }
     public virtual void Main() { }
@@ -864,12 +858,11 @@ public class Destro : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool i = true;
         for (int h = 0; h < Input.touchCount; h++)
             Anip9.SetBool("Ur", false);
         if (Input.anyKey)
             Anip9.SetBool("Ur", false);
-        if (TrDi == i && CanD)
+        if (TrDi && CanD)
             Destroy(ObjL);
     }
     public virtual void CADE() => CanD = true;

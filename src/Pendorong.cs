@@ -80,7 +80,6 @@ public class Pendorong : MonoBehaviour
     }
     public void Update()
     {
-        var vg = true;
         if (Input.GetKey("w"))
         {
             Rb.AddRelativeForce(Vector3.up * (KP / 5000));
@@ -449,7 +448,7 @@ public class Pendorong : MonoBehaviour
         {
             Mtps = 0;
         }
-        if (Penuh == vg)
+        if (Penuh)
         {
             if (Mtl > 0)
             {
@@ -521,7 +520,7 @@ public class Pendorong : MonoBehaviour
         {
             Tp = 0;
         }
-        if (Penuh == vg)
+        if (Penuh)
         {
             Tl = Mtl / 10;
         }
@@ -546,7 +545,7 @@ public class Pendorong : MonoBehaviour
         {
             Mtps2 = 0;
         }
-        if (Penuh2 == vg)
+        if (Penuh2)
         {
             if (Mtl2 > 0)
             {
@@ -618,7 +617,7 @@ public class Pendorong : MonoBehaviour
         {
             Tp2 = 0;
         }
-        if (Penuh2 == vg)
+        if (Penuh2)
         {
             Tl2 = Mtl2 / 10;
         }
