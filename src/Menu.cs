@@ -438,7 +438,6 @@ public class BMenu : MonoBehaviour
     public virtual void Update()
     {
         RaycastHit hit;
-        hit = new RaycastHit();
         _Touch = false;
         if (!Menu)
             PosA = -0.5f;
@@ -546,9 +545,7 @@ public class Button : MonoBehaviour
     {
         this.Speed = this.Setting.Speed;
         RaycastHit hit;
-        hit = new RaycastHit();
         RaycastHit hit2;
-        hit2 = new RaycastHit();
         _Touch = false;
         _Touch2 = false;
         Vector3 pos = c.localPosition;
