@@ -139,13 +139,11 @@ public class GamePlay : MonoBehaviour
         TTar2.text = Poin2.ToString();
         if (Putar)
         {
-            var d = target.transform.localEulerAngles.z;
             var h = TrTar1.localEulerAngles;
-            h.z = d;
+            h.z = target.transform.localEulerAngles.z;
             TrTar1.localEulerAngles = h;
-            var i = target2.transform.localEulerAngles.z;
             var j = TrTar2.localEulerAngles;
-            j.z = i;
+            j.z = target2.transform.localEulerAngles.z;
             TrTar2.localEulerAngles = j;
             if (next) Score = 14 + 14 * Mejj;
             AAnim.SetBool("Buang", true);
@@ -153,36 +151,32 @@ public class GamePlay : MonoBehaviour
             if (!(target.transform.localEulerAngles.z < 0))
                 if (!(target.transform.localEulerAngles.z > 180))
                 {
-                    var k = target.transform.localEulerAngles.z + (Time.deltaTime * SPut * 1.5f);
                     var l = target.transform.localEulerAngles;
-                    l.z = k;
+                    l.z = target.transform.localEulerAngles.z + (Time.deltaTime * SPut * 1.5f);
                     target.transform.localEulerAngles = l;
                 }
 
             if (target2.transform.localEulerAngles.z >= 180 || target2.transform.localEulerAngles.z == 0 &&
                 !(target2.transform.localEulerAngles.z >= 360))
             {
-                var m = target2.transform.localEulerAngles.z - (Time.deltaTime * SPut * 1.5f);
                 var n = target2.transform.localEulerAngles;
-                n.z = m;
+                n.z = target2.transform.localEulerAngles.z - (Time.deltaTime * SPut * 1.5f);
                 target2.transform.localEulerAngles = n;
             }
 
             if (!(target.transform.localEulerAngles.z <= 180))
                 if (!(target.transform.localEulerAngles.z >= 300))
                 {
-                    var o = 180;
                     var p = target.transform.localEulerAngles;
-                    p.z = o;
+                    p.z = 180;
                     target.transform.localEulerAngles = p;
                 }
 
             if (!(target2.transform.localEulerAngles.z >= 180))
                 if (!(target2.transform.localEulerAngles.z <= 10))
                 {
-                    var q = 180;
                     var r = target2.transform.localEulerAngles;
-                    r.z = q;
+                    r.z = 180;
                     target2.transform.localEulerAngles = r;
                 }
 
@@ -191,17 +185,15 @@ public class GamePlay : MonoBehaviour
 
             if (!(target.transform.localEulerAngles.z <= 300))
             {
-                var s = 0;
                 var t = target.transform.localEulerAngles;
-                t.z = s;
+                t.z = 0;
                 target.transform.localEulerAngles = t;
             }
 
             if (!(target2.transform.localEulerAngles.z >= 10))
             {
-                var u = 0;
                 var v = target2.transform.localEulerAngles;
-                v.z = u;
+                v.z = 0;
                 target2.transform.localEulerAngles = v;
             }
 
@@ -223,13 +215,11 @@ public class GamePlay : MonoBehaviour
                     if (target2.transform.localEulerAngles.z == 0)
                     {
                         SPut = 0;
-                        var w = 0;
                         var x = TrTar1.localEulerAngles;
-                        x.z = w;
+                        x.z = 0;
                         TrTar1.localEulerAngles = x;
-                        var y = 0;
                         var z = TrTar2.localEulerAngles;
-                        z.z = y;
+                        z.z = 0;
                         TrTar2.localEulerAngles = z;
                         if (Mess == "TPlay")
                         {
