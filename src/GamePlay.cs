@@ -8,10 +8,6 @@ using Random = UnityEngine.Random;
 [System.Serializable]
 public class FS : MonoBehaviour
 {
-    public FS()
-    {
-    }
-
     public virtual void Start()
     {
     }
@@ -30,10 +26,6 @@ public class GameMode : MonoBehaviour
 {
     public Timer Timer;
     public string Mode;
-
-    public GameMode()
-    {
-    }
 
     public virtual void Start()
     {
@@ -107,10 +99,6 @@ public class GamePlay : MonoBehaviour
     public Text TPe;
     public int CuPoPe;
     public bool RePoPe;
-
-    public GamePlay()
-    {
-    }
 
     public virtual void Start()
     {
@@ -397,10 +385,6 @@ public class GamePlay : MonoBehaviour
 [System.Serializable]
 public class GetSpeed : MonoBehaviour
 {
-    public GetSpeed()
-    {
-    }
-
     public virtual void Start()
     {
     }
