@@ -39,42 +39,42 @@ public class HighScore : MonoBehaviour
 
 	public virtual void RGameT()
 	{
-		PlayerPrefs.SetFloat("TR1", ((float)(-10000)));
-		PlayerPrefs.SetFloat("TR2", ((float)(-10000)));
-		PlayerPrefs.SetFloat("TR3", ((float)(-10000)));
-		PlayerPrefs.SetFloat("TR4", ((float)(-10000)));
-		PlayerPrefs.SetFloat("TR5", ((float)(-10000)));
-		PlayerPrefs.SetFloat("TR6", ((float)(-10000)));
+		PlayerPrefs.SetFloat("TR1", -10000);
+		PlayerPrefs.SetFloat("TR2", -10000);
+		PlayerPrefs.SetFloat("TR3", -10000);
+		PlayerPrefs.SetFloat("TR4", -10000);
+		PlayerPrefs.SetFloat("TR5", -10000);
+		PlayerPrefs.SetFloat("TR6", -10000);
 	}
 
 	public virtual void RGame1()
 	{
-		PlayerPrefs.SetFloat("1R1", ((float)(-10000)));
-		PlayerPrefs.SetFloat("1R2", ((float)(-10000)));
-		PlayerPrefs.SetFloat("1R3", ((float)(-10000)));
-		PlayerPrefs.SetFloat("1R4", ((float)(-10000)));
-		PlayerPrefs.SetFloat("1R5", ((float)(-10000)));
-		PlayerPrefs.SetFloat("1R6", ((float)(-10000)));
+		PlayerPrefs.SetFloat("1R1", -10000);
+		PlayerPrefs.SetFloat("1R2", -10000);
+		PlayerPrefs.SetFloat("1R3", -10000);
+		PlayerPrefs.SetFloat("1R4", -10000);
+		PlayerPrefs.SetFloat("1R5", -10000);
+		PlayerPrefs.SetFloat("1R6", -10000);
 	}
 
 	public virtual void RGame3()
 	{
-		PlayerPrefs.SetFloat("3R1", ((float)(-10000)));
-		PlayerPrefs.SetFloat("3R2", ((float)(-10000)));
-		PlayerPrefs.SetFloat("3R3", ((float)(-10000)));
-		PlayerPrefs.SetFloat("3R4", ((float)(-10000)));
-		PlayerPrefs.SetFloat("3R5", ((float)(-10000)));
-		PlayerPrefs.SetFloat("3R6", ((float)(-10000)));
+		PlayerPrefs.SetFloat("3R1", -10000);
+		PlayerPrefs.SetFloat("3R2", -10000);
+		PlayerPrefs.SetFloat("3R3", -10000);
+		PlayerPrefs.SetFloat("3R4", -10000);
+		PlayerPrefs.SetFloat("3R5", -10000);
+		PlayerPrefs.SetFloat("3R6", -10000);
 	}
 
 	public virtual void RGame5()
 	{
-		PlayerPrefs.SetFloat("5R1", ((float)(-10000)));
-		PlayerPrefs.SetFloat("5R2", ((float)(-10000)));
-		PlayerPrefs.SetFloat("5R3", ((float)(-10000)));
-		PlayerPrefs.SetFloat("5R4", ((float)(-10000)));
-		PlayerPrefs.SetFloat("5R5", ((float)(-10000)));
-		PlayerPrefs.SetFloat("5R6", ((float)(-10000)));
+		PlayerPrefs.SetFloat("5R1", -10000);
+		PlayerPrefs.SetFloat("5R2", -10000);
+		PlayerPrefs.SetFloat("5R3", -10000);
+		PlayerPrefs.SetFloat("5R4", -10000);
+		PlayerPrefs.SetFloat("5R5", -10000);
+		PlayerPrefs.SetFloat("5R6", -10000);
 	}
 
 	public virtual void Start()
