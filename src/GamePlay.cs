@@ -127,45 +127,45 @@ public class GamePlay : MonoBehaviour
         TTar2.text = Poin2.ToString();
         if (Putar)
         {
-            var h = TrTar1.localEulerAngles;
-            h.z = target.transform.localEulerAngles.z;
-            TrTar1.localEulerAngles = h;
-            var j = TrTar2.localEulerAngles;
-            j.z = target2.transform.localEulerAngles.z;
-            TrTar2.localEulerAngles = j;
+            var tilt = TrTar1.localEulerAngles;
+            tilt.z = target.transform.localEulerAngles.z;
+            TrTar1.localEulerAngles = tilt;
+            var tilt2 = TrTar2.localEulerAngles;
+            tilt2.z = target2.transform.localEulerAngles.z;
+            TrTar2.localEulerAngles = tilt2;
             if (next) Score = 14 + 14 * Mejj;
             AAnim.SetBool("Buang", true);
             BAnim.SetBool("Buang", true);
             if (!(target.transform.localEulerAngles.z < 0))
                 if (!(target.transform.localEulerAngles.z > 180))
                 {
-                    var l = target.transform.localEulerAngles;
-                    l.z = target.transform.localEulerAngles.z + (Time.deltaTime * SPut * 1.5f);
-                    target.transform.localEulerAngles = l;
+                    var angles = target.transform.localEulerAngles;
+                    angles.z = target.transform.localEulerAngles.z + (Time.deltaTime * SPut * 1.5f);
+                    target.transform.localEulerAngles = angles;
                 }
 
             if (target2.transform.localEulerAngles.z >= 180 || target2.transform.localEulerAngles.z == 0 &&
                 !(target2.transform.localEulerAngles.z >= 360))
             {
-                var n = target2.transform.localEulerAngles;
-                n.z = target2.transform.localEulerAngles.z - (Time.deltaTime * SPut * 1.5f);
-                target2.transform.localEulerAngles = n;
+                var angles2 = target2.transform.localEulerAngles;
+                angles2.z = target2.transform.localEulerAngles.z - (Time.deltaTime * SPut * 1.5f);
+                target2.transform.localEulerAngles = angles2;
             }
 
             if (!(target.transform.localEulerAngles.z <= 180))
                 if (!(target.transform.localEulerAngles.z >= 300))
                 {
-                    var p = target.transform.localEulerAngles;
-                    p.z = 180;
-                    target.transform.localEulerAngles = p;
+                    var angles = target.transform.localEulerAngles;
+                    angles.z = 180;
+                    target.transform.localEulerAngles = angles;
                 }
 
             if (!(target2.transform.localEulerAngles.z >= 180))
                 if (!(target2.transform.localEulerAngles.z <= 10))
                 {
-                    var r = target2.transform.localEulerAngles;
-                    r.z = 180;
-                    target2.transform.localEulerAngles = r;
+                    var angles2 = target2.transform.localEulerAngles;
+                    angles2.z = 180;
+                    target2.transform.localEulerAngles = angles2;
                 }
 
             if (target.transform.localEulerAngles.z == 180)
@@ -173,16 +173,16 @@ public class GamePlay : MonoBehaviour
 
             if (!(target.transform.localEulerAngles.z <= 300))
             {
-                var t = target.transform.localEulerAngles;
-                t.z = 0;
-                target.transform.localEulerAngles = t;
+                var angles = target.transform.localEulerAngles;
+                angles.z = 0;
+                target.transform.localEulerAngles = angles;
             }
 
             if (!(target2.transform.localEulerAngles.z >= 10))
             {
-                var v = target2.transform.localEulerAngles;
-                v.z = 0;
-                target2.transform.localEulerAngles = v;
+                var angles2 = target2.transform.localEulerAngles;
+                angles2.z = 0;
+                target2.transform.localEulerAngles = angles2;
             }
 
             if (Poin1 + Poin2 > 0)
@@ -203,12 +203,12 @@ public class GamePlay : MonoBehaviour
                     if (target2.transform.localEulerAngles.z == 0)
                     {
                         SPut = 0;
-                        var x = TrTar1.localEulerAngles;
-                        x.z = 0;
-                        TrTar1.localEulerAngles = x;
-                        var z = TrTar2.localEulerAngles;
-                        z.z = 0;
-                        TrTar2.localEulerAngles = z;
+                        var angles = TrTar1.localEulerAngles;
+                        angles.z = 0;
+                        TrTar1.localEulerAngles = angles;
+                        var angles2 = TrTar2.localEulerAngles;
+                        angles2.z = 0;
+                        TrTar2.localEulerAngles = angles2;
                         if (Mess == "TPlay")
                         {
                             Timer.TPlay();
