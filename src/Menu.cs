@@ -443,9 +443,8 @@ public class BMenu : MonoBehaviour
             PosA = -0.5f;
         if (Menu)
             PosA = -0.2f;
-        float targZ = Button.position.z + ofs;
         Vector3 targPos = targ.position;
-        targPos.z = targZ;
+        targPos.z = Button.position.z + ofs;
         targ.position = targPos;
         for (int i = 0; i < Input.touchCount; i++)
             if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.GetTouch(i).position), out hit) && hit.transform == Button)
