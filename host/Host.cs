@@ -62,7 +62,7 @@ public class Host
     void Report()
     {
         foreach (Tar peg in Scene.Pegs.Where(p => p.Der.enabled))
-            for (int ring = 0; ring < 14; ring++)
+            for (int ring = 0; ring < Scene.Rings.Length; ring++)
             {
                 Vector3 d = Scene.Rings[ring].transform.position - peg.transform.position;
                 if (d.x * d.x + d.y * d.y + d.z * d.z < 0.01f && !onPegs.Any(p => p.ring == ring))

@@ -108,13 +108,13 @@ public class Scene
             bPKa2 = B("BPKa2", 18, 0, 0), bPAKa = B("BPAKa", 4, 0, 0);
         Rings = new GameObject[14];
         Sensors = new Collider[14];
-        for (int i = 0; i < 14; i++)
+        for (int i = 0; i < Rings.Length; i++)
         {
             GameObject ring = Rings[i] = At("Ring " + (i + 1), tank, i == 0 ? -6 : -16 + 2.5f * (i - 1), -15, 0).gameObject;
             Rigidbody body = ring.AddComponent<Rigidbody>();
             body.mass = 0.00001f;
             body.drag = 1;
-            ring.AddComponent<Renderer>().material.color = Rainbow[i % 7];
+            ring.AddComponent<Renderer>().material.color = Rainbow[i % Rainbow.Length];
             ring.AddComponent<Collider>();
             Penggerak p = ring.AddComponent<Penggerak>();
             p.BAAt = bAAt; p.BTAt = bTAt; p.BABa = bABa; p.BTBa = bTBa; p.BAKi = bAKi; p.BTKi = bTKi; p.BAKa = bAKa; p.BTKa = bTKa;
