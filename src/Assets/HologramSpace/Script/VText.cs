@@ -195,7 +195,7 @@ public class VText : MonoBehaviour
         {
             if (st < 0) { t1 = string.Empty; t2 = "   OK      OK"; t3 = string.Empty; t4 = "  OK         OK"; t5 = "    OKOKOK"; t6 = string.Empty; }
 
-            if (st == 0) { t1 = " OKOK  OK  OK"; t2 = string.Empty; t3 = string.Empty; t4 = string.Empty; t5 = string.Empty; t6 = " OKOK  OK  OK"; t6 = string.Empty; }
+            if (st == 0) { t1 = " OKOK  OK  OK"; t2 = string.Empty; t3 = string.Empty; t4 = string.Empty; t5 = string.Empty; t6 = " OKOK  OK  OK"; }
             if (st == 1) { t1 = string.Empty; t2 = "OK  OK OK OK"; t3 = string.Empty; t4 = string.Empty; t5 = "OK  OK OK  OK"; t6 = string.Empty; }
             if (st == 2) { t1 = string.Empty; t2 = string.Empty; t3 = "OK  OK OKOK"; t4 = "OK  OK OKOK"; t5 = string.Empty; t6 = string.Empty; }
             if (st == 3) { t1 = string.Empty; t2 = string.Empty; t3 = string.Empty; t4 = string.Empty; t5 = string.Empty; t6 = string.Empty; }
